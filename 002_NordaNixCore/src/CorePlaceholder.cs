@@ -1,0 +1,6 @@
+namespace NordaNix.Core
+{
+    public class CorePlaceholder
+    {
+    }
+}
