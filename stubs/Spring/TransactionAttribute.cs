@@ -1,0 +1,12 @@
+// Stands in for Spring.NET, which no registry here serves: only what DataAccess<T> uses.
+// Nothing reads it: Spring's transaction proxy is not rebuilt.
+using System;
+
+namespace Spring.Transaction.Interceptor
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    public class TransactionAttribute : Attribute
+    {
+        public bool ReadOnly { get; set; }
+    }
+}
