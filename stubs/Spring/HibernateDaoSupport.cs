@@ -1,4 +1,4 @@
-// Stands in for Spring.NET, which no registry here serves: only what DataAccess<T> calls.
+// Stand-in for Spring.NET, which no registry here serves.
 namespace Spring.Data.NHibernate.Support
 {
     public abstract class HibernateDaoSupport

@@ -1,4 +1,4 @@
-// Stands in for Spring.NET, which no registry here serves: only what DataAccess<T> uses.
+// Stand-in for Spring.NET, which no registry here serves.
 // Nothing reads it: Spring's transaction proxy is not rebuilt.
 using System;
 
