@@ -18,7 +18,7 @@ namespace ItemsTablePerClass.Domain
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Identity.GetHashCode();
         }
     }
 }
