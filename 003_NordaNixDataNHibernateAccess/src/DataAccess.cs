@@ -14,7 +14,7 @@ namespace NordaNix.Data.NHibernateAccess
             return HibernateTemplate.SessionFactory.GetCurrentSession();
         }
 
-        public System.Collections.Generic.IList<T> GetAll()
+        public IList<T> GetAll()
         {
             return GetDefaultSession().Query<T>().ToList();
         }
